@@ -60,10 +60,11 @@ namespace project_demo
                 {
                     variable.i = 2;
                 }
-                // The form is only hidden, not closed, while the menu runs. ShowDialog blocks here
-                // until the menu closes.
+                // The form is hidden while the menu runs. ShowDialog blocks here until the menu
+                // closes; then this form, the main one, closes and the program ends.
                 base.Hide();
                 new menu().ShowDialog();
+                base.Close();
             }
             else
             {
