@@ -27,7 +27,6 @@ namespace DevComponents.DotNetBar
         public ButtonX()
         {
             BackColor = SystemColors.Control;
-            ForeColor = SystemColors.ControlText;
         }
 
         public eButtonColor ColorTable { get; set; }
@@ -37,7 +36,6 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Controls
 {
-    using System.Drawing;
     using System.Windows.Forms;
 
     public class TextBoxX : TextBox
