@@ -30,22 +30,22 @@ namespace project_demo
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            string str;
+            string type;
             // Index 0 is the manager item. Any other index is checked as "user", including -1 when
             // nothing is picked.
             if (comboBoxEx1.SelectedIndex == 0)
             {
-                str = "admin";
+                type = "admin";
             }
             else
             {
-                str = "user";
+                type = "user";
             }
             // OLE DB ignores parameter names and binds each ? by position, so these three values
             // must stay in type, users, id order.
             string selectCommandText = "select id from login where type=? and users=? and id=? ";
             System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(selectCommandText, con);
-            adapter.SelectCommand.Parameters.AddWithValue("@type", str);
+            adapter.SelectCommand.Parameters.AddWithValue("@type", type);
             adapter.SelectCommand.Parameters.AddWithValue("@users", textBoxX1.Text);
             adapter.SelectCommand.Parameters.AddWithValue("@id", textBoxX2.Text);
             // Fill opens the shared connection if it is closed and closes it again afterwards.
