@@ -43,8 +43,7 @@ namespace project_demo
             }
             // OLE DB ignores parameter names and binds each ? by position, so these three values
             // must stay in type, users, id order.
-            string selectCommandText = "select id from login where type=? and users=? and id=? ";
-            System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(selectCommandText, con);
+            System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter("select id from login where type=? and users=? and id=? ", con);
             adapter.SelectCommand.Parameters.AddWithValue("@type", type);
             adapter.SelectCommand.Parameters.AddWithValue("@users", textBoxX1.Text);
             adapter.SelectCommand.Parameters.AddWithValue("@id", textBoxX2.Text);
